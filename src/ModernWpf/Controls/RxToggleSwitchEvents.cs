@@ -21,8 +21,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<DragEventArgs>(obs =>
                 {
                     DragEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).DragEnter += handler;
-                    return Disposable.Create(() => ((UIElement)_data).DragEnter -= handler);
+                    _data.DragEnter += handler;
+                    return Disposable.Create(() => _data.DragEnter -= handler);
                 });
             }
         }
@@ -33,8 +33,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<DragEventArgs>(obs =>
                 {
                     DragEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).DragLeave += handler;
-                    return Disposable.Create(() => ((UIElement)_data).DragLeave -= handler);
+                    _data.DragLeave += handler;
+                    return Disposable.Create(() => _data.DragLeave -= handler);
                 });
             }
         }
@@ -45,8 +45,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<DragEventArgs>(obs =>
                 {
                     DragEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).DragOver += handler;
-                    return Disposable.Create(() => ((UIElement)_data).DragOver -= handler);
+                    _data.DragOver += handler;
+                    return Disposable.Create(() => _data.DragOver -= handler);
                 });
             }
         }
@@ -57,8 +57,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<DragEventArgs>(obs =>
                 {
                     DragEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).Drop += handler;
-                    return Disposable.Create(() => ((UIElement)_data).Drop -= handler);
+                    _data.Drop += handler;
+                    return Disposable.Create(() => _data.Drop -= handler);
                 });
             }
         }
@@ -69,8 +69,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<DependencyPropertyChangedEventArgs>(obs =>
                 {
                     DependencyPropertyChangedEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).FocusableChanged += handler;
-                    return Disposable.Create(() => ((UIElement)_data).FocusableChanged -= handler);
+                    _data.FocusableChanged += handler;
+                    return Disposable.Create(() => _data.FocusableChanged -= handler);
                 });
             }
         }
@@ -81,8 +81,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<GiveFeedbackEventArgs>(obs =>
                 {
                     GiveFeedbackEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).GiveFeedback += handler;
-                    return Disposable.Create(() => ((UIElement)_data).GiveFeedback -= handler);
+                    _data.GiveFeedback += handler;
+                    return Disposable.Create(() => _data.GiveFeedback -= handler);
                 });
             }
         }
@@ -93,8 +93,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<RoutedEventArgs>(obs =>
                 {
                     RoutedEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).GotFocus += handler;
-                    return Disposable.Create(() => ((UIElement)_data).GotFocus -= handler);
+                    _data.GotFocus += handler;
+                    return Disposable.Create(() => _data.GotFocus -= handler);
                 });
             }
         }
@@ -105,8 +105,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<KeyboardFocusChangedEventArgs>(obs =>
                 {
                     KeyboardFocusChangedEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).GotKeyboardFocus += handler;
-                    return Disposable.Create(() => ((UIElement)_data).GotKeyboardFocus -= handler);
+                    _data.GotKeyboardFocus += handler;
+                    return Disposable.Create(() => _data.GotKeyboardFocus -= handler);
                 });
             }
         }
@@ -117,8 +117,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<MouseEventArgs>(obs =>
                 {
                     MouseEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).GotMouseCapture += handler;
-                    return Disposable.Create(() => ((UIElement)_data).GotMouseCapture -= handler);
+                    _data.GotMouseCapture += handler;
+                    return Disposable.Create(() => _data.GotMouseCapture -= handler);
                 });
             }
         }
@@ -129,8 +129,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<StylusEventArgs>(obs =>
                 {
                     StylusEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).GotStylusCapture += handler;
-                    return Disposable.Create(() => ((UIElement)_data).GotStylusCapture -= handler);
+                    _data.GotStylusCapture += handler;
+                    return Disposable.Create(() => _data.GotStylusCapture -= handler);
                 });
             }
         }
@@ -141,8 +141,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<TouchEventArgs>(obs =>
                 {
                     EventHandler<TouchEventArgs> handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).GotTouchCapture += handler;
-                    return Disposable.Create(() => ((UIElement)_data).GotTouchCapture -= handler);
+                    _data.GotTouchCapture += handler;
+                    return Disposable.Create(() => _data.GotTouchCapture -= handler);
                 });
             }
         }
@@ -153,8 +153,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<DependencyPropertyChangedEventArgs>(obs =>
                 {
                     DependencyPropertyChangedEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).IsEnabledChanged += handler;
-                    return Disposable.Create(() => ((UIElement)_data).IsEnabledChanged -= handler);
+                    _data.IsEnabledChanged += handler;
+                    return Disposable.Create(() => _data.IsEnabledChanged -= handler);
                 });
             }
         }
@@ -165,8 +165,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<DependencyPropertyChangedEventArgs>(obs =>
                 {
                     DependencyPropertyChangedEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).IsHitTestVisibleChanged += handler;
-                    return Disposable.Create(() => ((UIElement)_data).IsHitTestVisibleChanged -= handler);
+                    _data.IsHitTestVisibleChanged += handler;
+                    return Disposable.Create(() => _data.IsHitTestVisibleChanged -= handler);
                 });
             }
         }
@@ -177,8 +177,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<DependencyPropertyChangedEventArgs>(obs =>
                 {
                     DependencyPropertyChangedEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).IsKeyboardFocusedChanged += handler;
-                    return Disposable.Create(() => ((UIElement)_data).IsKeyboardFocusedChanged -= handler);
+                    _data.IsKeyboardFocusedChanged += handler;
+                    return Disposable.Create(() => _data.IsKeyboardFocusedChanged -= handler);
                 });
             }
         }
@@ -189,8 +189,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<DependencyPropertyChangedEventArgs>(obs =>
                 {
                     DependencyPropertyChangedEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).IsKeyboardFocusWithinChanged += handler;
-                    return Disposable.Create(() => ((UIElement)_data).IsKeyboardFocusWithinChanged -= handler);
+                    _data.IsKeyboardFocusWithinChanged += handler;
+                    return Disposable.Create(() => _data.IsKeyboardFocusWithinChanged -= handler);
                 });
             }
         }
@@ -201,8 +201,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<DependencyPropertyChangedEventArgs>(obs =>
                 {
                     DependencyPropertyChangedEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).IsMouseCapturedChanged += handler;
-                    return Disposable.Create(() => ((UIElement)_data).IsMouseCapturedChanged -= handler);
+                    _data.IsMouseCapturedChanged += handler;
+                    return Disposable.Create(() => _data.IsMouseCapturedChanged -= handler);
                 });
             }
         }
@@ -213,8 +213,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<DependencyPropertyChangedEventArgs>(obs =>
                 {
                     DependencyPropertyChangedEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).IsMouseCaptureWithinChanged += handler;
-                    return Disposable.Create(() => ((UIElement)_data).IsMouseCaptureWithinChanged -= handler);
+                    _data.IsMouseCaptureWithinChanged += handler;
+                    return Disposable.Create(() => _data.IsMouseCaptureWithinChanged -= handler);
                 });
             }
         }
@@ -225,8 +225,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<DependencyPropertyChangedEventArgs>(obs =>
                 {
                     DependencyPropertyChangedEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).IsMouseDirectlyOverChanged += handler;
-                    return Disposable.Create(() => ((UIElement)_data).IsMouseDirectlyOverChanged -= handler);
+                    _data.IsMouseDirectlyOverChanged += handler;
+                    return Disposable.Create(() => _data.IsMouseDirectlyOverChanged -= handler);
                 });
             }
         }
@@ -237,8 +237,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<DependencyPropertyChangedEventArgs>(obs =>
                 {
                     DependencyPropertyChangedEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).IsStylusCapturedChanged += handler;
-                    return Disposable.Create(() => ((UIElement)_data).IsStylusCapturedChanged -= handler);
+                    _data.IsStylusCapturedChanged += handler;
+                    return Disposable.Create(() => _data.IsStylusCapturedChanged -= handler);
                 });
             }
         }
@@ -249,8 +249,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<DependencyPropertyChangedEventArgs>(obs =>
                 {
                     DependencyPropertyChangedEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).IsStylusCaptureWithinChanged += handler;
-                    return Disposable.Create(() => ((UIElement)_data).IsStylusCaptureWithinChanged -= handler);
+                    _data.IsStylusCaptureWithinChanged += handler;
+                    return Disposable.Create(() => _data.IsStylusCaptureWithinChanged -= handler);
                 });
             }
         }
@@ -261,8 +261,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<DependencyPropertyChangedEventArgs>(obs =>
                 {
                     DependencyPropertyChangedEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).IsStylusDirectlyOverChanged += handler;
-                    return Disposable.Create(() => ((UIElement)_data).IsStylusDirectlyOverChanged -= handler);
+                    _data.IsStylusDirectlyOverChanged += handler;
+                    return Disposable.Create(() => _data.IsStylusDirectlyOverChanged -= handler);
                 });
             }
         }
@@ -273,8 +273,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<DependencyPropertyChangedEventArgs>(obs =>
                 {
                     DependencyPropertyChangedEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).IsVisibleChanged += handler;
-                    return Disposable.Create(() => ((UIElement)_data).IsVisibleChanged -= handler);
+                    _data.IsVisibleChanged += handler;
+                    return Disposable.Create(() => _data.IsVisibleChanged -= handler);
                 });
             }
         }
@@ -285,8 +285,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<KeyEventArgs>(obs =>
                 {
                     KeyEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).KeyDown += handler;
-                    return Disposable.Create(() => ((UIElement)_data).KeyDown -= handler);
+                    _data.KeyDown += handler;
+                    return Disposable.Create(() => _data.KeyDown -= handler);
                 });
             }
         }
@@ -297,8 +297,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<KeyEventArgs>(obs =>
                 {
                     KeyEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).KeyUp += handler;
-                    return Disposable.Create(() => ((UIElement)_data).KeyUp -= handler);
+                    _data.KeyUp += handler;
+                    return Disposable.Create(() => _data.KeyUp -= handler);
                 });
             }
         }
@@ -309,8 +309,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<EventArgs>(obs =>
                 {
                     EventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).LayoutUpdated += handler;
-                    return Disposable.Create(() => ((UIElement)_data).LayoutUpdated -= handler);
+                    _data.LayoutUpdated += handler;
+                    return Disposable.Create(() => _data.LayoutUpdated -= handler);
                 });
             }
         }
@@ -321,8 +321,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<RoutedEventArgs>(obs =>
                 {
                     RoutedEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).LostFocus += handler;
-                    return Disposable.Create(() => ((UIElement)_data).LostFocus -= handler);
+                    _data.LostFocus += handler;
+                    return Disposable.Create(() => _data.LostFocus -= handler);
                 });
             }
         }
@@ -333,8 +333,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<KeyboardFocusChangedEventArgs>(obs =>
                 {
                     KeyboardFocusChangedEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).LostKeyboardFocus += handler;
-                    return Disposable.Create(() => ((UIElement)_data).LostKeyboardFocus -= handler);
+                    _data.LostKeyboardFocus += handler;
+                    return Disposable.Create(() => _data.LostKeyboardFocus -= handler);
                 });
             }
         }
@@ -345,8 +345,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<MouseEventArgs>(obs =>
                 {
                     MouseEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).LostMouseCapture += handler;
-                    return Disposable.Create(() => ((UIElement)_data).LostMouseCapture -= handler);
+                    _data.LostMouseCapture += handler;
+                    return Disposable.Create(() => _data.LostMouseCapture -= handler);
                 });
             }
         }
@@ -357,8 +357,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<StylusEventArgs>(obs =>
                 {
                     StylusEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).LostStylusCapture += handler;
-                    return Disposable.Create(() => ((UIElement)_data).LostStylusCapture -= handler);
+                    _data.LostStylusCapture += handler;
+                    return Disposable.Create(() => _data.LostStylusCapture -= handler);
                 });
             }
         }
@@ -369,8 +369,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<TouchEventArgs>(obs =>
                 {
                     EventHandler<TouchEventArgs> handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).LostTouchCapture += handler;
-                    return Disposable.Create(() => ((UIElement)_data).LostTouchCapture -= handler);
+                    _data.LostTouchCapture += handler;
+                    return Disposable.Create(() => _data.LostTouchCapture -= handler);
                 });
             }
         }
@@ -381,8 +381,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<ManipulationBoundaryFeedbackEventArgs>(obs =>
                 {
                     EventHandler<ManipulationBoundaryFeedbackEventArgs> handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).ManipulationBoundaryFeedback += handler;
-                    return Disposable.Create(() => ((UIElement)_data).ManipulationBoundaryFeedback -= handler);
+                    _data.ManipulationBoundaryFeedback += handler;
+                    return Disposable.Create(() => _data.ManipulationBoundaryFeedback -= handler);
                 });
             }
         }
@@ -393,8 +393,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<ManipulationCompletedEventArgs>(obs =>
                 {
                     EventHandler<ManipulationCompletedEventArgs> handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).ManipulationCompleted += handler;
-                    return Disposable.Create(() => ((UIElement)_data).ManipulationCompleted -= handler);
+                    _data.ManipulationCompleted += handler;
+                    return Disposable.Create(() => _data.ManipulationCompleted -= handler);
                 });
             }
         }
@@ -405,8 +405,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<ManipulationDeltaEventArgs>(obs =>
                 {
                     EventHandler<ManipulationDeltaEventArgs> handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).ManipulationDelta += handler;
-                    return Disposable.Create(() => ((UIElement)_data).ManipulationDelta -= handler);
+                    _data.ManipulationDelta += handler;
+                    return Disposable.Create(() => _data.ManipulationDelta -= handler);
                 });
             }
         }
@@ -417,8 +417,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<ManipulationInertiaStartingEventArgs>(obs =>
                 {
                     EventHandler<ManipulationInertiaStartingEventArgs> handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).ManipulationInertiaStarting += handler;
-                    return Disposable.Create(() => ((UIElement)_data).ManipulationInertiaStarting -= handler);
+                    _data.ManipulationInertiaStarting += handler;
+                    return Disposable.Create(() => _data.ManipulationInertiaStarting -= handler);
                 });
             }
         }
@@ -429,8 +429,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<ManipulationStartedEventArgs>(obs =>
                 {
                     EventHandler<ManipulationStartedEventArgs> handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).ManipulationStarted += handler;
-                    return Disposable.Create(() => ((UIElement)_data).ManipulationStarted -= handler);
+                    _data.ManipulationStarted += handler;
+                    return Disposable.Create(() => _data.ManipulationStarted -= handler);
                 });
             }
         }
@@ -441,8 +441,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<ManipulationStartingEventArgs>(obs =>
                 {
                     EventHandler<ManipulationStartingEventArgs> handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).ManipulationStarting += handler;
-                    return Disposable.Create(() => ((UIElement)_data).ManipulationStarting -= handler);
+                    _data.ManipulationStarting += handler;
+                    return Disposable.Create(() => _data.ManipulationStarting -= handler);
                 });
             }
         }
@@ -453,8 +453,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<MouseButtonEventArgs>(obs =>
                 {
                     MouseButtonEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).MouseDown += handler;
-                    return Disposable.Create(() => ((UIElement)_data).MouseDown -= handler);
+                    _data.MouseDown += handler;
+                    return Disposable.Create(() => _data.MouseDown -= handler);
                 });
             }
         }
@@ -465,8 +465,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<MouseEventArgs>(obs =>
                 {
                     MouseEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).MouseEnter += handler;
-                    return Disposable.Create(() => ((UIElement)_data).MouseEnter -= handler);
+                    _data.MouseEnter += handler;
+                    return Disposable.Create(() => _data.MouseEnter -= handler);
                 });
             }
         }
@@ -477,8 +477,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<MouseEventArgs>(obs =>
                 {
                     MouseEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).MouseLeave += handler;
-                    return Disposable.Create(() => ((UIElement)_data).MouseLeave -= handler);
+                    _data.MouseLeave += handler;
+                    return Disposable.Create(() => _data.MouseLeave -= handler);
                 });
             }
         }
@@ -489,8 +489,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<MouseButtonEventArgs>(obs =>
                 {
                     MouseButtonEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).MouseLeftButtonDown += handler;
-                    return Disposable.Create(() => ((UIElement)_data).MouseLeftButtonDown -= handler);
+                    _data.MouseLeftButtonDown += handler;
+                    return Disposable.Create(() => _data.MouseLeftButtonDown -= handler);
                 });
             }
         }
@@ -501,8 +501,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<MouseButtonEventArgs>(obs =>
                 {
                     MouseButtonEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).MouseLeftButtonUp += handler;
-                    return Disposable.Create(() => ((UIElement)_data).MouseLeftButtonUp -= handler);
+                    _data.MouseLeftButtonUp += handler;
+                    return Disposable.Create(() => _data.MouseLeftButtonUp -= handler);
                 });
             }
         }
@@ -513,8 +513,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<MouseEventArgs>(obs =>
                 {
                     MouseEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).MouseMove += handler;
-                    return Disposable.Create(() => ((UIElement)_data).MouseMove -= handler);
+                    _data.MouseMove += handler;
+                    return Disposable.Create(() => _data.MouseMove -= handler);
                 });
             }
         }
@@ -525,8 +525,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<MouseButtonEventArgs>(obs =>
                 {
                     MouseButtonEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).MouseRightButtonDown += handler;
-                    return Disposable.Create(() => ((UIElement)_data).MouseRightButtonDown -= handler);
+                    _data.MouseRightButtonDown += handler;
+                    return Disposable.Create(() => _data.MouseRightButtonDown -= handler);
                 });
             }
         }
@@ -537,8 +537,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<MouseButtonEventArgs>(obs =>
                 {
                     MouseButtonEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).MouseRightButtonUp += handler;
-                    return Disposable.Create(() => ((UIElement)_data).MouseRightButtonUp -= handler);
+                    _data.MouseRightButtonUp += handler;
+                    return Disposable.Create(() => _data.MouseRightButtonUp -= handler);
                 });
             }
         }
@@ -549,8 +549,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<MouseButtonEventArgs>(obs =>
                 {
                     MouseButtonEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).MouseUp += handler;
-                    return Disposable.Create(() => ((UIElement)_data).MouseUp -= handler);
+                    _data.MouseUp += handler;
+                    return Disposable.Create(() => _data.MouseUp -= handler);
                 });
             }
         }
@@ -561,8 +561,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<MouseWheelEventArgs>(obs =>
                 {
                     MouseWheelEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).MouseWheel += handler;
-                    return Disposable.Create(() => ((UIElement)_data).MouseWheel -= handler);
+                    _data.MouseWheel += handler;
+                    return Disposable.Create(() => _data.MouseWheel -= handler);
                 });
             }
         }
@@ -573,8 +573,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<DragEventArgs>(obs =>
                 {
                     DragEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).PreviewDragEnter += handler;
-                    return Disposable.Create(() => ((UIElement)_data).PreviewDragEnter -= handler);
+                    _data.PreviewDragEnter += handler;
+                    return Disposable.Create(() => _data.PreviewDragEnter -= handler);
                 });
             }
         }
@@ -585,8 +585,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<DragEventArgs>(obs =>
                 {
                     DragEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).PreviewDragLeave += handler;
-                    return Disposable.Create(() => ((UIElement)_data).PreviewDragLeave -= handler);
+                    _data.PreviewDragLeave += handler;
+                    return Disposable.Create(() => _data.PreviewDragLeave -= handler);
                 });
             }
         }
@@ -597,8 +597,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<DragEventArgs>(obs =>
                 {
                     DragEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).PreviewDragOver += handler;
-                    return Disposable.Create(() => ((UIElement)_data).PreviewDragOver -= handler);
+                    _data.PreviewDragOver += handler;
+                    return Disposable.Create(() => _data.PreviewDragOver -= handler);
                 });
             }
         }
@@ -609,8 +609,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<DragEventArgs>(obs =>
                 {
                     DragEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).PreviewDrop += handler;
-                    return Disposable.Create(() => ((UIElement)_data).PreviewDrop -= handler);
+                    _data.PreviewDrop += handler;
+                    return Disposable.Create(() => _data.PreviewDrop -= handler);
                 });
             }
         }
@@ -621,8 +621,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<GiveFeedbackEventArgs>(obs =>
                 {
                     GiveFeedbackEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).PreviewGiveFeedback += handler;
-                    return Disposable.Create(() => ((UIElement)_data).PreviewGiveFeedback -= handler);
+                    _data.PreviewGiveFeedback += handler;
+                    return Disposable.Create(() => _data.PreviewGiveFeedback -= handler);
                 });
             }
         }
@@ -633,8 +633,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<KeyboardFocusChangedEventArgs>(obs =>
                 {
                     KeyboardFocusChangedEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).PreviewGotKeyboardFocus += handler;
-                    return Disposable.Create(() => ((UIElement)_data).PreviewGotKeyboardFocus -= handler);
+                    _data.PreviewGotKeyboardFocus += handler;
+                    return Disposable.Create(() => _data.PreviewGotKeyboardFocus -= handler);
                 });
             }
         }
@@ -645,8 +645,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<KeyEventArgs>(obs =>
                 {
                     KeyEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).PreviewKeyDown += handler;
-                    return Disposable.Create(() => ((UIElement)_data).PreviewKeyDown -= handler);
+                    _data.PreviewKeyDown += handler;
+                    return Disposable.Create(() => _data.PreviewKeyDown -= handler);
                 });
             }
         }
@@ -657,8 +657,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<KeyEventArgs>(obs =>
                 {
                     KeyEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).PreviewKeyUp += handler;
-                    return Disposable.Create(() => ((UIElement)_data).PreviewKeyUp -= handler);
+                    _data.PreviewKeyUp += handler;
+                    return Disposable.Create(() => _data.PreviewKeyUp -= handler);
                 });
             }
         }
@@ -669,8 +669,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<KeyboardFocusChangedEventArgs>(obs =>
                 {
                     KeyboardFocusChangedEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).PreviewLostKeyboardFocus += handler;
-                    return Disposable.Create(() => ((UIElement)_data).PreviewLostKeyboardFocus -= handler);
+                    _data.PreviewLostKeyboardFocus += handler;
+                    return Disposable.Create(() => _data.PreviewLostKeyboardFocus -= handler);
                 });
             }
         }
@@ -681,8 +681,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<MouseButtonEventArgs>(obs =>
                 {
                     MouseButtonEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).PreviewMouseDown += handler;
-                    return Disposable.Create(() => ((UIElement)_data).PreviewMouseDown -= handler);
+                    _data.PreviewMouseDown += handler;
+                    return Disposable.Create(() => _data.PreviewMouseDown -= handler);
                 });
             }
         }
@@ -693,8 +693,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<MouseButtonEventArgs>(obs =>
                 {
                     MouseButtonEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).PreviewMouseLeftButtonDown += handler;
-                    return Disposable.Create(() => ((UIElement)_data).PreviewMouseLeftButtonDown -= handler);
+                    _data.PreviewMouseLeftButtonDown += handler;
+                    return Disposable.Create(() => _data.PreviewMouseLeftButtonDown -= handler);
                 });
             }
         }
@@ -705,8 +705,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<MouseButtonEventArgs>(obs =>
                 {
                     MouseButtonEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).PreviewMouseLeftButtonUp += handler;
-                    return Disposable.Create(() => ((UIElement)_data).PreviewMouseLeftButtonUp -= handler);
+                    _data.PreviewMouseLeftButtonUp += handler;
+                    return Disposable.Create(() => _data.PreviewMouseLeftButtonUp -= handler);
                 });
             }
         }
@@ -717,8 +717,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<MouseEventArgs>(obs =>
                 {
                     MouseEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).PreviewMouseMove += handler;
-                    return Disposable.Create(() => ((UIElement)_data).PreviewMouseMove -= handler);
+                    _data.PreviewMouseMove += handler;
+                    return Disposable.Create(() => _data.PreviewMouseMove -= handler);
                 });
             }
         }
@@ -729,8 +729,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<MouseButtonEventArgs>(obs =>
                 {
                     MouseButtonEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).PreviewMouseRightButtonDown += handler;
-                    return Disposable.Create(() => ((UIElement)_data).PreviewMouseRightButtonDown -= handler);
+                    _data.PreviewMouseRightButtonDown += handler;
+                    return Disposable.Create(() => _data.PreviewMouseRightButtonDown -= handler);
                 });
             }
         }
@@ -741,8 +741,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<MouseButtonEventArgs>(obs =>
                 {
                     MouseButtonEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).PreviewMouseRightButtonUp += handler;
-                    return Disposable.Create(() => ((UIElement)_data).PreviewMouseRightButtonUp -= handler);
+                    _data.PreviewMouseRightButtonUp += handler;
+                    return Disposable.Create(() => _data.PreviewMouseRightButtonUp -= handler);
                 });
             }
         }
@@ -753,8 +753,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<MouseButtonEventArgs>(obs =>
                 {
                     MouseButtonEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).PreviewMouseUp += handler;
-                    return Disposable.Create(() => ((UIElement)_data).PreviewMouseUp -= handler);
+                    _data.PreviewMouseUp += handler;
+                    return Disposable.Create(() => _data.PreviewMouseUp -= handler);
                 });
             }
         }
@@ -765,8 +765,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<MouseWheelEventArgs>(obs =>
                 {
                     MouseWheelEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).PreviewMouseWheel += handler;
-                    return Disposable.Create(() => ((UIElement)_data).PreviewMouseWheel -= handler);
+                    _data.PreviewMouseWheel += handler;
+                    return Disposable.Create(() => _data.PreviewMouseWheel -= handler);
                 });
             }
         }
@@ -777,8 +777,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<QueryContinueDragEventArgs>(obs =>
                 {
                     QueryContinueDragEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).PreviewQueryContinueDrag += handler;
-                    return Disposable.Create(() => ((UIElement)_data).PreviewQueryContinueDrag -= handler);
+                    _data.PreviewQueryContinueDrag += handler;
+                    return Disposable.Create(() => _data.PreviewQueryContinueDrag -= handler);
                 });
             }
         }
@@ -789,8 +789,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<StylusButtonEventArgs>(obs =>
                 {
                     StylusButtonEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).PreviewStylusButtonDown += handler;
-                    return Disposable.Create(() => ((UIElement)_data).PreviewStylusButtonDown -= handler);
+                    _data.PreviewStylusButtonDown += handler;
+                    return Disposable.Create(() => _data.PreviewStylusButtonDown -= handler);
                 });
             }
         }
@@ -801,8 +801,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<StylusButtonEventArgs>(obs =>
                 {
                     StylusButtonEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).PreviewStylusButtonUp += handler;
-                    return Disposable.Create(() => ((UIElement)_data).PreviewStylusButtonUp -= handler);
+                    _data.PreviewStylusButtonUp += handler;
+                    return Disposable.Create(() => _data.PreviewStylusButtonUp -= handler);
                 });
             }
         }
@@ -813,8 +813,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<StylusDownEventArgs>(obs =>
                 {
                     StylusDownEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).PreviewStylusDown += handler;
-                    return Disposable.Create(() => ((UIElement)_data).PreviewStylusDown -= handler);
+                    _data.PreviewStylusDown += handler;
+                    return Disposable.Create(() => _data.PreviewStylusDown -= handler);
                 });
             }
         }
@@ -825,8 +825,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<StylusEventArgs>(obs =>
                 {
                     StylusEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).PreviewStylusInAirMove += handler;
-                    return Disposable.Create(() => ((UIElement)_data).PreviewStylusInAirMove -= handler);
+                    _data.PreviewStylusInAirMove += handler;
+                    return Disposable.Create(() => _data.PreviewStylusInAirMove -= handler);
                 });
             }
         }
@@ -837,8 +837,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<StylusEventArgs>(obs =>
                 {
                     StylusEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).PreviewStylusInRange += handler;
-                    return Disposable.Create(() => ((UIElement)_data).PreviewStylusInRange -= handler);
+                    _data.PreviewStylusInRange += handler;
+                    return Disposable.Create(() => _data.PreviewStylusInRange -= handler);
                 });
             }
         }
@@ -849,8 +849,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<StylusEventArgs>(obs =>
                 {
                     StylusEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).PreviewStylusMove += handler;
-                    return Disposable.Create(() => ((UIElement)_data).PreviewStylusMove -= handler);
+                    _data.PreviewStylusMove += handler;
+                    return Disposable.Create(() => _data.PreviewStylusMove -= handler);
                 });
             }
         }
@@ -861,8 +861,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<StylusEventArgs>(obs =>
                 {
                     StylusEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).PreviewStylusOutOfRange += handler;
-                    return Disposable.Create(() => ((UIElement)_data).PreviewStylusOutOfRange -= handler);
+                    _data.PreviewStylusOutOfRange += handler;
+                    return Disposable.Create(() => _data.PreviewStylusOutOfRange -= handler);
                 });
             }
         }
@@ -873,8 +873,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<StylusSystemGestureEventArgs>(obs =>
                 {
                     StylusSystemGestureEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).PreviewStylusSystemGesture += handler;
-                    return Disposable.Create(() => ((UIElement)_data).PreviewStylusSystemGesture -= handler);
+                    _data.PreviewStylusSystemGesture += handler;
+                    return Disposable.Create(() => _data.PreviewStylusSystemGesture -= handler);
                 });
             }
         }
@@ -885,8 +885,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<StylusEventArgs>(obs =>
                 {
                     StylusEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).PreviewStylusUp += handler;
-                    return Disposable.Create(() => ((UIElement)_data).PreviewStylusUp -= handler);
+                    _data.PreviewStylusUp += handler;
+                    return Disposable.Create(() => _data.PreviewStylusUp -= handler);
                 });
             }
         }
@@ -897,8 +897,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<TextCompositionEventArgs>(obs =>
                 {
                     TextCompositionEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).PreviewTextInput += handler;
-                    return Disposable.Create(() => ((UIElement)_data).PreviewTextInput -= handler);
+                    _data.PreviewTextInput += handler;
+                    return Disposable.Create(() => _data.PreviewTextInput -= handler);
                 });
             }
         }
@@ -909,8 +909,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<TouchEventArgs>(obs =>
                 {
                     EventHandler<TouchEventArgs> handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).PreviewTouchDown += handler;
-                    return Disposable.Create(() => ((UIElement)_data).PreviewTouchDown -= handler);
+                    _data.PreviewTouchDown += handler;
+                    return Disposable.Create(() => _data.PreviewTouchDown -= handler);
                 });
             }
         }
@@ -921,8 +921,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<TouchEventArgs>(obs =>
                 {
                     EventHandler<TouchEventArgs> handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).PreviewTouchMove += handler;
-                    return Disposable.Create(() => ((UIElement)_data).PreviewTouchMove -= handler);
+                    _data.PreviewTouchMove += handler;
+                    return Disposable.Create(() => _data.PreviewTouchMove -= handler);
                 });
             }
         }
@@ -933,8 +933,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<TouchEventArgs>(obs =>
                 {
                     EventHandler<TouchEventArgs> handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).PreviewTouchUp += handler;
-                    return Disposable.Create(() => ((UIElement)_data).PreviewTouchUp -= handler);
+                    _data.PreviewTouchUp += handler;
+                    return Disposable.Create(() => _data.PreviewTouchUp -= handler);
                 });
             }
         }
@@ -945,8 +945,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<QueryContinueDragEventArgs>(obs =>
                 {
                     QueryContinueDragEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).QueryContinueDrag += handler;
-                    return Disposable.Create(() => ((UIElement)_data).QueryContinueDrag -= handler);
+                    _data.QueryContinueDrag += handler;
+                    return Disposable.Create(() => _data.QueryContinueDrag -= handler);
                 });
             }
         }
@@ -957,8 +957,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<QueryCursorEventArgs>(obs =>
                 {
                     QueryCursorEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).QueryCursor += handler;
-                    return Disposable.Create(() => ((UIElement)_data).QueryCursor -= handler);
+                    _data.QueryCursor += handler;
+                    return Disposable.Create(() => _data.QueryCursor -= handler);
                 });
             }
         }
@@ -969,8 +969,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<StylusButtonEventArgs>(obs =>
                 {
                     StylusButtonEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).StylusButtonDown += handler;
-                    return Disposable.Create(() => ((UIElement)_data).StylusButtonDown -= handler);
+                    _data.StylusButtonDown += handler;
+                    return Disposable.Create(() => _data.StylusButtonDown -= handler);
                 });
             }
         }
@@ -981,8 +981,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<StylusButtonEventArgs>(obs =>
                 {
                     StylusButtonEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).StylusButtonUp += handler;
-                    return Disposable.Create(() => ((UIElement)_data).StylusButtonUp -= handler);
+                    _data.StylusButtonUp += handler;
+                    return Disposable.Create(() => _data.StylusButtonUp -= handler);
                 });
             }
         }
@@ -993,8 +993,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<StylusDownEventArgs>(obs =>
                 {
                     StylusDownEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).StylusDown += handler;
-                    return Disposable.Create(() => ((UIElement)_data).StylusDown -= handler);
+                    _data.StylusDown += handler;
+                    return Disposable.Create(() => _data.StylusDown -= handler);
                 });
             }
         }
@@ -1005,8 +1005,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<StylusEventArgs>(obs =>
                 {
                     StylusEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).StylusEnter += handler;
-                    return Disposable.Create(() => ((UIElement)_data).StylusEnter -= handler);
+                    _data.StylusEnter += handler;
+                    return Disposable.Create(() => _data.StylusEnter -= handler);
                 });
             }
         }
@@ -1017,8 +1017,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<StylusEventArgs>(obs =>
                 {
                     StylusEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).StylusInAirMove += handler;
-                    return Disposable.Create(() => ((UIElement)_data).StylusInAirMove -= handler);
+                    _data.StylusInAirMove += handler;
+                    return Disposable.Create(() => _data.StylusInAirMove -= handler);
                 });
             }
         }
@@ -1029,8 +1029,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<StylusEventArgs>(obs =>
                 {
                     StylusEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).StylusInRange += handler;
-                    return Disposable.Create(() => ((UIElement)_data).StylusInRange -= handler);
+                    _data.StylusInRange += handler;
+                    return Disposable.Create(() => _data.StylusInRange -= handler);
                 });
             }
         }
@@ -1041,8 +1041,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<StylusEventArgs>(obs =>
                 {
                     StylusEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).StylusLeave += handler;
-                    return Disposable.Create(() => ((UIElement)_data).StylusLeave -= handler);
+                    _data.StylusLeave += handler;
+                    return Disposable.Create(() => _data.StylusLeave -= handler);
                 });
             }
         }
@@ -1053,8 +1053,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<StylusEventArgs>(obs =>
                 {
                     StylusEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).StylusMove += handler;
-                    return Disposable.Create(() => ((UIElement)_data).StylusMove -= handler);
+                    _data.StylusMove += handler;
+                    return Disposable.Create(() => _data.StylusMove -= handler);
                 });
             }
         }
@@ -1065,8 +1065,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<StylusEventArgs>(obs =>
                 {
                     StylusEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).StylusOutOfRange += handler;
-                    return Disposable.Create(() => ((UIElement)_data).StylusOutOfRange -= handler);
+                    _data.StylusOutOfRange += handler;
+                    return Disposable.Create(() => _data.StylusOutOfRange -= handler);
                 });
             }
         }
@@ -1077,8 +1077,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<StylusSystemGestureEventArgs>(obs =>
                 {
                     StylusSystemGestureEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).StylusSystemGesture += handler;
-                    return Disposable.Create(() => ((UIElement)_data).StylusSystemGesture -= handler);
+                    _data.StylusSystemGesture += handler;
+                    return Disposable.Create(() => _data.StylusSystemGesture -= handler);
                 });
             }
         }
@@ -1089,8 +1089,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<StylusEventArgs>(obs =>
                 {
                     StylusEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).StylusUp += handler;
-                    return Disposable.Create(() => ((UIElement)_data).StylusUp -= handler);
+                    _data.StylusUp += handler;
+                    return Disposable.Create(() => _data.StylusUp -= handler);
                 });
             }
         }
@@ -1101,8 +1101,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<TextCompositionEventArgs>(obs =>
                 {
                     TextCompositionEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).TextInput += handler;
-                    return Disposable.Create(() => ((UIElement)_data).TextInput -= handler);
+                    _data.TextInput += handler;
+                    return Disposable.Create(() => _data.TextInput -= handler);
                 });
             }
         }
@@ -1113,8 +1113,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<TouchEventArgs>(obs =>
                 {
                     EventHandler<TouchEventArgs> handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).TouchDown += handler;
-                    return Disposable.Create(() => ((UIElement)_data).TouchDown -= handler);
+                    _data.TouchDown += handler;
+                    return Disposable.Create(() => _data.TouchDown -= handler);
                 });
             }
         }
@@ -1125,8 +1125,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<TouchEventArgs>(obs =>
                 {
                     EventHandler<TouchEventArgs> handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).TouchEnter += handler;
-                    return Disposable.Create(() => ((UIElement)_data).TouchEnter -= handler);
+                    _data.TouchEnter += handler;
+                    return Disposable.Create(() => _data.TouchEnter -= handler);
                 });
             }
         }
@@ -1137,8 +1137,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<TouchEventArgs>(obs =>
                 {
                     EventHandler<TouchEventArgs> handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).TouchLeave += handler;
-                    return Disposable.Create(() => ((UIElement)_data).TouchLeave -= handler);
+                    _data.TouchLeave += handler;
+                    return Disposable.Create(() => _data.TouchLeave -= handler);
                 });
             }
         }
@@ -1149,8 +1149,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<TouchEventArgs>(obs =>
                 {
                     EventHandler<TouchEventArgs> handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).TouchMove += handler;
-                    return Disposable.Create(() => ((UIElement)_data).TouchMove -= handler);
+                    _data.TouchMove += handler;
+                    return Disposable.Create(() => _data.TouchMove -= handler);
                 });
             }
         }
@@ -1161,8 +1161,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<TouchEventArgs>(obs =>
                 {
                     EventHandler<TouchEventArgs> handler = (sender, e) => obs.OnNext(e);
-                    ((UIElement)_data).TouchUp += handler;
-                    return Disposable.Create(() => ((UIElement)_data).TouchUp -= handler);
+                    _data.TouchUp += handler;
+                    return Disposable.Create(() => _data.TouchUp -= handler);
                 });
             }
         }
@@ -1173,8 +1173,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<System.Windows.Controls.ContextMenuEventArgs>(obs =>
                 {
                     System.Windows.Controls.ContextMenuEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((FrameworkElement)_data).ContextMenuClosing += handler;
-                    return Disposable.Create(() => ((FrameworkElement)_data).ContextMenuClosing -= handler);
+                    _data.ContextMenuClosing += handler;
+                    return Disposable.Create(() => _data.ContextMenuClosing -= handler);
                 });
             }
         }
@@ -1185,8 +1185,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<System.Windows.Controls.ContextMenuEventArgs>(obs =>
                 {
                     System.Windows.Controls.ContextMenuEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((FrameworkElement)_data).ContextMenuOpening += handler;
-                    return Disposable.Create(() => ((FrameworkElement)_data).ContextMenuOpening -= handler);
+                    _data.ContextMenuOpening += handler;
+                    return Disposable.Create(() => _data.ContextMenuOpening -= handler);
                 });
             }
         }
@@ -1197,8 +1197,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<DependencyPropertyChangedEventArgs>(obs =>
                 {
                     DependencyPropertyChangedEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((FrameworkElement)_data).DataContextChanged += handler;
-                    return Disposable.Create(() => ((FrameworkElement)_data).DataContextChanged -= handler);
+                    _data.DataContextChanged += handler;
+                    return Disposable.Create(() => _data.DataContextChanged -= handler);
                 });
             }
         }
@@ -1209,8 +1209,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<EventArgs>(obs =>
                 {
                     EventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((FrameworkElement)_data).Initialized += handler;
-                    return Disposable.Create(() => ((FrameworkElement)_data).Initialized -= handler);
+                    _data.Initialized += handler;
+                    return Disposable.Create(() => _data.Initialized -= handler);
                 });
             }
         }
@@ -1221,8 +1221,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<RoutedEventArgs>(obs =>
                 {
                     RoutedEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((FrameworkElement)_data).Loaded += handler;
-                    return Disposable.Create(() => ((FrameworkElement)_data).Loaded -= handler);
+                    _data.Loaded += handler;
+                    return Disposable.Create(() => _data.Loaded -= handler);
                 });
             }
         }
@@ -1233,8 +1233,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<RequestBringIntoViewEventArgs>(obs =>
                 {
                     RequestBringIntoViewEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((FrameworkElement)_data).RequestBringIntoView += handler;
-                    return Disposable.Create(() => ((FrameworkElement)_data).RequestBringIntoView -= handler);
+                    _data.RequestBringIntoView += handler;
+                    return Disposable.Create(() => _data.RequestBringIntoView -= handler);
                 });
             }
         }
@@ -1245,8 +1245,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<SizeChangedEventArgs>(obs =>
                 {
                     SizeChangedEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((FrameworkElement)_data).SizeChanged += handler;
-                    return Disposable.Create(() => ((FrameworkElement)_data).SizeChanged -= handler);
+                    _data.SizeChanged += handler;
+                    return Disposable.Create(() => _data.SizeChanged -= handler);
                 });
             }
         }
@@ -1257,8 +1257,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<System.Windows.Data.DataTransferEventArgs>(obs =>
                 {
                     EventHandler<System.Windows.Data.DataTransferEventArgs> handler = (sender, e) => obs.OnNext(e);
-                    ((FrameworkElement)_data).SourceUpdated += handler;
-                    return Disposable.Create(() => ((FrameworkElement)_data).SourceUpdated -= handler);
+                    _data.SourceUpdated += handler;
+                    return Disposable.Create(() => _data.SourceUpdated -= handler);
                 });
             }
         }
@@ -1269,8 +1269,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<System.Windows.Data.DataTransferEventArgs>(obs =>
                 {
                     EventHandler<System.Windows.Data.DataTransferEventArgs> handler = (sender, e) => obs.OnNext(e);
-                    ((FrameworkElement)_data).TargetUpdated += handler;
-                    return Disposable.Create(() => ((FrameworkElement)_data).TargetUpdated -= handler);
+                    _data.TargetUpdated += handler;
+                    return Disposable.Create(() => _data.TargetUpdated -= handler);
                 });
             }
         }
@@ -1281,8 +1281,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<System.Windows.Controls.ToolTipEventArgs>(obs =>
                 {
                     System.Windows.Controls.ToolTipEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((FrameworkElement)_data).ToolTipClosing += handler;
-                    return Disposable.Create(() => ((FrameworkElement)_data).ToolTipClosing -= handler);
+                    _data.ToolTipClosing += handler;
+                    return Disposable.Create(() => _data.ToolTipClosing -= handler);
                 });
             }
         }
@@ -1293,8 +1293,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<System.Windows.Controls.ToolTipEventArgs>(obs =>
                 {
                     System.Windows.Controls.ToolTipEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((FrameworkElement)_data).ToolTipOpening += handler;
-                    return Disposable.Create(() => ((FrameworkElement)_data).ToolTipOpening -= handler);
+                    _data.ToolTipOpening += handler;
+                    return Disposable.Create(() => _data.ToolTipOpening -= handler);
                 });
             }
         }
@@ -1305,8 +1305,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<RoutedEventArgs>(obs =>
                 {
                     RoutedEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((FrameworkElement)_data).Unloaded += handler;
-                    return Disposable.Create(() => ((FrameworkElement)_data).Unloaded -= handler);
+                    _data.Unloaded += handler;
+                    return Disposable.Create(() => _data.Unloaded -= handler);
                 });
             }
         }
@@ -1317,8 +1317,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<MouseButtonEventArgs>(obs =>
                 {
                     MouseButtonEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((System.Windows.Controls.Control)_data).MouseDoubleClick += handler;
-                    return Disposable.Create(() => ((System.Windows.Controls.Control)_data).MouseDoubleClick -= handler);
+                    _data.MouseDoubleClick += handler;
+                    return Disposable.Create(() => _data.MouseDoubleClick -= handler);
                 });
             }
         }
@@ -1329,8 +1329,8 @@ namespace ModernWpf.Controls
                 return Observable.Create<MouseButtonEventArgs>(obs =>
                 {
                     MouseButtonEventHandler handler = (sender, e) => obs.OnNext(e);
-                    ((System.Windows.Controls.Control)_data).PreviewMouseDoubleClick += handler;
-                    return Disposable.Create(() => ((System.Windows.Controls.Control)_data).PreviewMouseDoubleClick -= handler);
+                    _data.PreviewMouseDoubleClick += handler;
+                    return Disposable.Create(() => _data.PreviewMouseDoubleClick -= handler);
                 });
             }
         }
