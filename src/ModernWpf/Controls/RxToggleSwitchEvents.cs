@@ -3,7 +3,6 @@ namespace ModernWpf.Controls
     using System;
     using System.Reactive.Linq;
     using System.Reactive.Disposables;
-    using System.Runtime.Versioning;
     using System.Windows;
     using System.Windows.Input;
     
